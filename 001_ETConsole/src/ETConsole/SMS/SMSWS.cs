@@ -15,7 +15,7 @@ namespace ETConsole.SMS {
         
         /// <remarks/>
         public SMSWS() {
-            this.Url = "http://203.0.113.10/cgi-bin/ws/smswebservice0101";
+            this.Url = global::ETConsole.Properties.Settings.Default.ETConsole_SMS_SMSWS;
         }
         
         /// <remarks/>
