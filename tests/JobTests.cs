@@ -41,6 +41,9 @@ public class JobTests : IDisposable
         Assert.True(float.Parse(values[2]) > 0);
         Assert.StartsWith("usage:", Run("127.0.0.1 frobnicate"));
         Assert.Equal("categoryName\n", Run("127.0.0.1 instances \"\""));
+        Type client = Type.GetType("ETConsole.Client, ETConsole");
+        Activator.CreateInstance(client, "127.0.0.1");
+        Activator.CreateInstance(client, "127.0.0.1");
     }
 
     [Fact]

@@ -17,7 +17,8 @@ namespace ETConsole
 			IP = Ip;
 			// 初始化HTTP通道
 			HttpChannel chan = new HttpChannel();
-			ChannelServices.RegisterChannel(chan);
+			if (ChannelServices.GetChannel(chan.ChannelName) == null)
+				ChannelServices.RegisterChannel(chan);
             mgr = (IPerformanceManager)Activator.GetObject(typeof(IPerformanceManager), "http://" + IP + ":1985/PerformanceManager.soap");
 
 		}
